@@ -17,8 +17,9 @@ namespace TelmeVio
         {
             string jsonString = string.Empty;
             string result = string.Empty;
-            // Fixed downstream address; each call logs this value as the internal request URI.
-            string url = "https://seller-uat.example/UAT/leads/addLeads";
+            // Downstream address from Web.config, this one when unset; each call logs this value as
+            // the internal request URI.
+            string url = WebConfigurationManager.AppSettings["LeadsUrl"] ?? "https://seller-uat.example/UAT/leads/addLeads";
 
             APIRequest api = new APIRequest();
             Hashtable dict = new Hashtable();
@@ -89,7 +90,7 @@ namespace TelmeVio
         {
             string jsonString = string.Empty;
             string result = string.Empty;
-            string url = "https://esb-sit.example/ClaimAutoAdjudication/Service1.svc/ClaimSubmit";
+            string url = WebConfigurationManager.AppSettings["ClaimSubmitUrl"] ?? "https://esb-sit.example/ClaimAutoAdjudication/Service1.svc/ClaimSubmit";
             APIRequest api = new APIRequest();
             Hashtable dict = new Hashtable();
             TelmeVio.DAL dal = new TelmeVio.DAL();
