@@ -1,7 +1,7 @@
 // Stand-in for the two downstream systems that can't be reached from here: the leads system
 // (/UAT/leads/addLeads) and the claim ESB (/ClaimAutoAdjudication/Service1.svc/ClaimSubmit).
 // It answers a POST on either path with 200 and the body it received, so a reply shows exactly what
-// was forwarded; anything else gets 404. Run under Mono: mono Downstream.exe [prefix].
+// was forwarded; anything else gets 404. Run under Mono: mono Downstream.exe.
 using System;
 using System.IO;
 using System.Net;
@@ -13,10 +13,10 @@ namespace TelmeVio.Stubs
     {
         static readonly string[] Paths = { "/UAT/leads/addLeads", "/ClaimAutoAdjudication/Service1.svc/ClaimSubmit" };
 
-        public static void Main(string[] args)
+        public static void Main()
         {
             HttpListener listener = new HttpListener();
-            listener.Prefixes.Add(args.Length > 0 ? args[0] : "http://127.0.0.1:8081/");
+            listener.Prefixes.Add("http://127.0.0.1:8081/");
             listener.Start();
             Console.WriteLine("Downstream stand-in listening on " + string.Join(" ", listener.Prefixes));
             while (true)

@@ -24,6 +24,9 @@ namespace TelmeVio.Tests
         static readonly XDocument WebConfig =
             XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Web.config"));
 
+        static readonly string ConnectionString = (string)WebConfig.Descendants("add")
+            .Single(add => (string)add.Attribute("name") == "TelmeVio").Attribute("connectionString");
+
         [Fact]
         public void LeadsAreForwardedWithoutNullsAndLogged()
         {
@@ -127,9 +130,7 @@ namespace TelmeVio.Tests
 
         static List<string[]> Query(string sql, int id)
         {
-            string connectionString = (string)WebConfig.Descendants("add")
-                .Single(add => (string)add.Attribute("name") == "TelmeVio").Attribute("connectionString");
-            using (MySqlConnection connection = new MySqlConnection(connectionString))
+            using (MySqlConnection connection = new MySqlConnection(ConnectionString))
             {
                 connection.Open();
                 MySqlCommand command = new MySqlCommand(sql, connection);
