@@ -24,7 +24,6 @@ namespace TelmeVio
             APIRequest api = new APIRequest();
             Hashtable dict = new Hashtable();
             TelmeVio.DAL dal = new TelmeVio.DAL();
-            string StatusCode = string.Empty;
 
             try
             {
@@ -49,7 +48,7 @@ namespace TelmeVio
 
                 // Insert Internal Log.
                 dict.Clear();
-                dict.Add("@RequestUri", url.ToString());
+                dict.Add("@RequestUri", url);
                 dict.Add("@RequestMessage", jsonString);
 
                 int iid = dal.execute_sprc_with_return("sp_TPA_InsertServiceLog", dict);
@@ -62,13 +61,13 @@ namespace TelmeVio
                 result = result.Replace("200_", "");
                 dict.Clear();
                 dict.Add("@Id", id);
-                dict.Add("@ResMessage", result.ToString());
+                dict.Add("@ResMessage", result);
 
                 dal.execute_sprc("SP_UpdateLogs", dict);
 
                 dict.Clear();
                 dict.Add("@Id", iid);
-                dict.Add("@ResMessage", result.ToString());
+                dict.Add("@ResMessage", result);
                 dal.execute_sprc("SP_UpdateLogs", dict);
 
                 return result;
@@ -94,7 +93,6 @@ namespace TelmeVio
             APIRequest api = new APIRequest();
             Hashtable dict = new Hashtable();
             TelmeVio.DAL dal = new TelmeVio.DAL();
-            string StatusCode = string.Empty;
 
             try
             {
@@ -113,7 +111,7 @@ namespace TelmeVio
 
                 // Insert Internal Log.
                 dict.Clear();
-                dict.Add("@RequestUri", url.ToString());
+                dict.Add("@RequestUri", url);
                 dict.Add("@RequestMessage", jsonString);
                 int iid = dal.execute_sprc_with_return("sp_TPA_InsertServiceLog", dict);
 
@@ -122,13 +120,13 @@ namespace TelmeVio
                 result = result.Replace("200_", "");
                 dict.Clear();
                 dict.Add("@Id", id);
-                dict.Add("@ResMessage", result.ToString());
+                dict.Add("@ResMessage", result);
                 dal.execute_sprc("SP_UpdateLogs", dict);
 
                 // Update Internal Log.
                 dict.Clear();
                 dict.Add("@Id", iid);
-                dict.Add("@ResMessage", result.ToString());
+                dict.Add("@ResMessage", result);
                 dal.execute_sprc("SP_UpdateLogs", dict);
 
                 return result;
