@@ -31,6 +31,6 @@ namespace TelmeVio
             RequestFormat = WebMessageFormat.Json,
             ResponseFormat = WebMessageFormat.Json,
             Method = "POST")]
-        string Event(TelmeVio.ETreq request1);
+        string Event(TelmeVio.ETreq request);
     }
 }

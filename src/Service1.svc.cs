@@ -51,7 +51,7 @@ namespace TelmeVio
                 dict.Add("@RequestUri", url);
                 dict.Add("@RequestMessage", jsonString);
 
-                int iid = dal.execute_sprc_with_return("sp_TPA_InsertServiceLog", dict);
+                int internalId = dal.execute_sprc_with_return("sp_TPA_InsertServiceLog", dict);
                 
                 // result is filled through ref. On an exception the log rows keep no response,
                 // because the updates below are skipped.
@@ -66,7 +66,7 @@ namespace TelmeVio
                 dal.execute_sprc("SP_UpdateLogs", dict);
 
                 dict.Clear();
-                dict.Add("@Id", iid);
+                dict.Add("@Id", internalId);
                 dict.Add("@ResMessage", result);
                 dal.execute_sprc("SP_UpdateLogs", dict);
 
@@ -85,7 +85,7 @@ namespace TelmeVio
         /// <summary>
         /// Same flow as req, but it forwards a single ETreq to the claim-submission endpoint.
         /// </summary>
-        public string Event(ETreq request1)
+        public string Event(ETreq request)
         {
             string jsonString = string.Empty;
             string result = string.Empty;
@@ -101,7 +101,7 @@ namespace TelmeVio
                     NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore
                 };
 
-                jsonString = Newtonsoft.Json.JsonConvert.SerializeObject(request1, settings);
+                jsonString = Newtonsoft.Json.JsonConvert.SerializeObject(request, settings);
 
                 // Insert Starting Log.
                 dict.Clear();
@@ -113,7 +113,7 @@ namespace TelmeVio
                 dict.Clear();
                 dict.Add("@RequestUri", url);
                 dict.Add("@RequestMessage", jsonString);
-                int iid = dal.execute_sprc_with_return("sp_TPA_InsertServiceLog", dict);
+                int internalId = dal.execute_sprc_with_return("sp_TPA_InsertServiceLog", dict);
 
                 api.callApi(url, jsonString, ref result);
                 // Removes all "200_" substrings, including any inside the downstream body.
@@ -125,7 +125,7 @@ namespace TelmeVio
 
                 // Update Internal Log.
                 dict.Clear();
-                dict.Add("@Id", iid);
+                dict.Add("@Id", internalId);
                 dict.Add("@ResMessage", result);
                 dal.execute_sprc("SP_UpdateLogs", dict);
 
